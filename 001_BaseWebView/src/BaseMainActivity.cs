@@ -18,7 +18,6 @@ using Android.Content;
 using Android.Content.PM;
 using Java.Interop;
 using Com.Tencent.MM.Sdk.Openapi;
-using Com.Tencent.MM.Sdk.Modelmsg;
 using OkHttp;
 using BaseWebView;
 

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Runtime;
-using Com.Tencent.MM.Sdk.Constants;
 using Com.Tencent.MM.Sdk.Modelbase;
 using Com.Tencent.MM.Sdk.Openapi;
 

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+
 namespace BaseWebView
 {
 	public class Log
@@ -7,6 +10,8 @@ namespace BaseWebView
 
 			if(BaseMainActivity.mUseLog)
 			{
+				lock (typeof(Log))
+					File.AppendAllText(Path.Combine(Android.App.Application.Context.FilesDir.AbsolutePath, FlieName), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + " " + info + Environment.NewLine);
 			}
 		}
 	}

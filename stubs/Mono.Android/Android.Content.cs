@@ -21,7 +21,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public class Context : Java.Lang.Object
+	public partial class Context : Java.Lang.Object
 	{
 		public Context () { }
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -47,7 +47,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
 		public const string ActionView = "android.intent.action.VIEW";

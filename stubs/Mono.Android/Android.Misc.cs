@@ -60,7 +60,7 @@ namespace Android.Net
 namespace Android.Media
 {
 	[Register ("android/media/AudioManager", DoNotGenerateAcw = true)]
-	public class AudioManager : Java.Lang.Object
+	public partial class AudioManager : Java.Lang.Object
 	{
 	}
 }

@@ -40,7 +40,8 @@ namespace Android.App
 
 	public class Activity : Context
 	{
-		readonly Dictionary<int, View> views = new Dictionary<int, View> ();
+		internal readonly Dictionary<int, View> views = new Dictionary<int, View> ();
+		internal bool resumed, stopped;
 
 		public Intent Intent { get; set; }
 

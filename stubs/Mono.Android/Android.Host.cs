@@ -83,13 +83,12 @@ namespace Android.App
 
 		internal static Activity Start (Intent intent, int? requestCode)
 		{
-			var type = intent.ComponentType ?? App.GetTypes ().FirstOrDefault (t => t.GetCustomAttribute<ActivityAttribute> ()?.Name == intent.ComponentName);
+			var type = intent.ComponentType ?? App.GetTypes ().FirstOrDefault (t => intent.ComponentName != null && t.GetCustomAttribute<ActivityAttribute> ()?.Name == intent.ComponentName);
 			if (type == null) {
-				var target = intent.Package != null ? Package (intent.Package)?.Handler : null;
-				Report ("intent: " + intent.Action + " " + intent.Data);
+				Report (intent.Action == Intent.ActionChooser ? "chooser: " + intent.GetStringExtra (Intent.ExtraTitle) : "intent: " + intent.Action + " " + intent.Data);
 				if (requestCode != null)
 					pendingResult = (Foreground, requestCode.Value);
-				target?.Invoke (intent);
+				(intent.Package != null ? Package (intent.Package)?.Handler : null)?.Invoke (intent);
 				return null;
 			}
 			var activity = (Activity) Activator.CreateInstance (type);
@@ -97,13 +96,42 @@ namespace Android.App
 			var below = Foreground;
 			lock (gate)
 				stack.Add (activity);
-			below?.OnPause ();
+			Pause (below);
 			activity.OnCreate (null);
-			if (stack.Contains (activity)) {
-				below?.OnStop ();
-				activity.OnResume ();
+			if (Foreground == activity) {
+				Stop (below);
+				Resume (activity);
 			}
 			return activity;
+		}
+
+		static void Pause (Activity a)
+		{
+			if (a == null || !a.resumed)
+				return;
+			a.resumed = false;
+			a.OnPause ();
+		}
+
+		static void Stop (Activity a)
+		{
+			Pause (a);
+			if (a == null || a.stopped)
+				return;
+			a.stopped = true;
+			a.OnStop ();
+		}
+
+		static void Resume (Activity a)
+		{
+			if (a == null || a.resumed)
+				return;
+			if (a.stopped) {
+				a.stopped = false;
+				a.OnStart ();
+			}
+			a.resumed = true;
+			a.OnResume ();
 		}
 
 		/// <summary>What the chooser or another app answers to StartActivityForResult.</summary>
@@ -122,20 +150,26 @@ namespace Android.App
 				top = stack.LastOrDefault () == activity;
 				stack.Remove (activity);
 			}
+			Stop (activity);
 			Report ("finished: " + activity.GetType ().Name);
 			if (top)
-				Foreground?.OnResume ();
+				Resume (Foreground);
 		}
 
 		/// <summary>The user leaves the app (Home) or another app comes to the front.</summary>
-		public static void Background ()
-		{
-			var a = Foreground;
-			a?.OnPause ();
-			a?.OnStop ();
-		}
+		public static void Background () => Stop (Foreground);
 
-		public static void Foregrounded () => Foreground?.OnResume ();
+		/// <summary>The user comes back to the app.</summary>
+		public static void Foregrounded () => Resume (Foreground);
+
+		/// <summary>The page of the app: the WebView of the topmost activity that has one.</summary>
+		public static Android.Webkit.WebView WebView
+		{
+			get {
+				lock (gate)
+					return stack.AsEnumerable ().Reverse ().SelectMany (a => a.views.Values).OfType<Android.Webkit.WebView> ().FirstOrDefault ();
+			}
+		}
 
 		/// <summary>The user removes the app from the recent tasks.</summary>
 		public static void RemoveTask ()
@@ -183,10 +217,6 @@ namespace Android.App
 			return (Path.Combine (AppFolder, "Resources", "layout", name + ".axml"), n => (int) ids.GetField (n).GetRawConstantValue ());
 		}
 	}
-}
-
-namespace Android.Content.Res
-{
 }
 
 namespace Android.Resources

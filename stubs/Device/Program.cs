@@ -1,7 +1,9 @@
 // Stand-in for the phone: installs and starts the app on the Android host stand-in, serves the
 // site stand-in on each line, plays WeChat, and takes the user's actions from standard input.
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using Android.App;
 using Android.Content;
 using Android.Views;
@@ -13,32 +15,34 @@ namespace Device
 	{
 		static int Main (string [] args)
 		{
-			var lines = Option (args, "--lines", "5081").Split (',').Select (int.Parse).ToList ();
-			var weChat = new WeChat ();
-			var site = new Site (Option (args, "--wechat-appid", "wx5e1f0d3c2b4a6978"), weChat);
-			lines.ForEach (site.Serve);
-
 			Host.Shown += Console.WriteLine;
-			Host.InstallApp (typeof (BaseWebView.MainActivity).Assembly);
-			Host.InstallPackage (WeChat.Package, "8.0.0", weChat.Receive);
-			Console.WriteLine ("files: " + Host.FilesDir);
-			Host.Run (() => Host.Launch ());
-
+			Phone.Start (args);
 			string line;
-			while ((line = Console.ReadLine ()) != null) {
-				var words = line.Trim ().Split (' ', 2, StringSplitOptions.RemoveEmptyEntries);
-				if (words.Length == 0)
-					continue;
-				if (words [0] == "quit")
-					break;
-				var arg = words.Length > 1 ? words [1].Trim () : "";
-				try {
-					Host.Run (() => Do (words [0], arg, weChat));
-				} catch (Exception e) {
-					Console.WriteLine ("crash: " + e);
-				}
-			}
+			while ((line = Console.ReadLine ()) != null && line.Trim () != "quit")
+				Phone.Do (line);
 			return 0;
+		}
+	}
+
+	/// <summary>The phone, shared by the Device's command line and the tests.</summary>
+	public static class Phone
+	{
+		public static readonly WeChat WeChat = new WeChat ();
+		static readonly List<HttpListener> served = new List<HttpListener> ();
+
+		/// <summary>Serves the site on each of --lines (default 5081), installs the app and WeChat, and
+		/// starts the app's launcher activity.</summary>
+		public static void Start (params string [] args)
+		{
+			served.ForEach (l => l.Stop ());
+			served.Clear ();
+			var site = new Site (Option (args, "--wechat-appid", "wx5e1f0d3c2b4a6978"), WeChat);
+			served.AddRange (Option (args, "--lines", "5081").Split (',').Select (p => site.Serve (int.Parse (p))));
+			if (Host.App == null)
+				Host.InstallApp (typeof (BaseWebView.MainActivity).Assembly);
+			Host.InstallPackage (WeChat.Package, "8.0.0", WeChat.Receive);
+			Host.Report ("files: " + Host.FilesDir);
+			Host.Run (() => Host.Launch ());
 		}
 
 		static string Option (string [] args, string name, string value)
@@ -47,7 +51,20 @@ namespace Device
 			return i >= 0 && i + 1 < args.Length ? args [i + 1] : value;
 		}
 
-		static void Do (string command, string arg, WeChat weChat)
+		/// <summary>Does what the user typed, and waits until the app has done with it.</summary>
+		public static void Do (string line)
+		{
+			var words = line.Trim ().Split (' ', 2, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0)
+				return;
+			try {
+				Host.Run (() => Do (words [0], words.Length > 1 ? words [1].Trim () : ""));
+			} catch (Exception e) {
+				Host.Report ("crash: " + e);
+			}
+		}
+
+		static void Do (string command, string arg)
 		{
 			var page = Host.WebView;
 			switch (command) {
@@ -66,17 +83,17 @@ namespace Device
 			case "upload": page.ShowFileChooser (new Upload ()); break;
 			case "pick": Host.DeliverResult (Result.Ok, new Intent { Data = Android.Net.Uri.Parse (arg) }); break;
 			case "cancel": Host.DeliverResult (Result.Canceled, null); break;
-			case "wechat": weChat.Answer (arg == "allow"); break;
+			case "wechat": WeChat.Answer (arg == "allow"); break;
 			case "install": Host.InstallPackage (arg, "1.0", null); break;
 			case "swipe": Host.RemoveTask (); break;
 			case "prefs":
 				var all = Application.Context.GetSharedPreferences (arg, FileCreationMode.Private).All;
-				Console.WriteLine ("prefs: " + string.Join ("; ", all.OrderBy (p => p.Key).Select (p => p.Key + "=" + p.Value)));
+				Host.Report ("prefs: " + string.Join ("; ", all.OrderBy (p => p.Key).Select (p => p.Key + "=" + p.Value)));
 				break;
-			case "cookies": Console.WriteLine ("cookies: " + CookieManager.Instance.GetCookie (arg)); break;
+			case "cookies": Host.Report ("cookies: " + CookieManager.Instance.GetCookie (arg)); break;
 			case "show":
-				Console.WriteLine ("url: " + page?.Url);
-				Console.WriteLine ("user agent: " + page?.Settings.UserAgentString);
+				Host.Report ("url: " + page?.Url);
+				Host.Report ("user agent: " + page?.Settings.UserAgentString);
 				break;
 			default: Console.Error.WriteLine ("unknown command: " + command); break;
 			}

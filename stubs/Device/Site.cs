@@ -7,7 +7,7 @@ using System.Text;
 
 namespace Device
 {
-	sealed class Site
+	public sealed class Site
 	{
 		const string Cookie = ".AspNet.ApplicationCookie";
 		readonly ConcurrentDictionary<string, string> sessions = new ConcurrentDictionary<string, string> ();
@@ -20,18 +20,20 @@ namespace Device
 			this.weChat = weChat;
 		}
 
-		public void Serve (int port)
+		public HttpListener Serve (int port)
 		{
 			var listener = new HttpListener ();
 			listener.Prefixes.Add ("http://localhost:" + port + "/");
 			listener.Start ();
 			new System.Threading.Thread (() => {
-				while (true) {
-					var context = listener.GetContext ();
+				while (listener.IsListening) {
+					HttpListenerContext context;
+					try { context = listener.GetContext (); } catch (HttpListenerException) { break; } catch (ObjectDisposedException) { break; }
 					try { Answer (context.Request, context.Response); } catch (Exception e) { Console.Error.WriteLine ("site: " + e.Message); }
 					context.Response.Close ();
 				}
 			}) { IsBackground = true }.Start ();
+			return listener;
 		}
 
 		void Answer (HttpListenerRequest request, HttpListenerResponse response)

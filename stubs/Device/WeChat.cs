@@ -8,7 +8,7 @@ using Android.OS;
 
 namespace Device
 {
-	sealed class WeChat
+	public sealed class WeChat
 	{
 		public const string Package = "com.tencent.mm";
 		const string User = "wechat-user";

@@ -46,6 +46,7 @@ namespace Android.App
 			var manifest = XDocument.Load (Path.Combine (AppFolder, "Properties", "AndroidManifest.xml")).Root;
 			XNamespace android = "http://schemas.android.com/apk/res/android";
 			AppPackage = (string) manifest.Attribute ("package");
+			Android.Runtime.ResourceIdManager.UpdateIdValues ();
 			InstallPackage (AppPackage, (string) manifest.Attribute (android + "versionName"), null);
 			FilesDir = Path.Combine (Path.GetTempPath (), "phone-" + Guid.NewGuid ().ToString ("N"), "files");
 			Directory.CreateDirectory (FilesDir);

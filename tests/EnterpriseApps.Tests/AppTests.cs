@@ -18,6 +18,7 @@ namespace EnterpriseApps.Tests
 			Assert.Contains ("測試連線: http://localhost:5080", App.Log);
 			Assert.Contains ("替換線路:" + Line, App.Log);
 			Assert.Contains ("finished: MyStartedService", App.Do ("swipe"));
+			Assert.Equal (BaseWebView.Resource.String.library_name, ModernHttpClient.Resource.String.library_name);
 		}
 
 		[Fact]

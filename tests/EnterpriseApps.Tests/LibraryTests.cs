@@ -30,7 +30,13 @@ namespace EnterpriseApps.Tests
 
 		static string TempDir () => Directory.CreateDirectory (Path.Combine (Path.GetTempPath (), "lib-" + Guid.NewGuid ().ToString ("N"))).FullName;
 
-		static bool Logged (string line) => Host.Events.Contains (line);
+		/// <summary>What the phone showed while the action ran.</summary>
+		static List<string> Shown (Action action)
+		{
+			var from = Host.Events.Count;
+			action ();
+			return Host.Events.Skip (from).ToList ();
+		}
 
 		sealed class Callback : Java.Lang.Object, MTimerHandler.ICallBack, MAlarmHandler.ICallBack
 		{
@@ -265,10 +271,8 @@ namespace EnterpriseApps.Tests
 			Assert.True (NetStatusUtil.Is2G (NetStatusUtil.Cmwap) && NetStatusUtil.IsWap (NetStatusUtil.Cmwap) && !NetStatusUtil.IsWap (NetStatusUtil.Cmnet));
 			Assert.True (NetStatusUtil.Is3G (NetStatusUtil.Net3g) && NetStatusUtil.Is4G (NetStatusUtil.Lte) && NetStatusUtil.IsMobile (NetStatusUtil.Lte));
 
-			NetStatusUtil.StartSettingItent (Context, NetStatusUtil.Wifi);
-			Assert.Equal ("intent: " + Settings.ActionWifiSettings + " ", Host.Events.Last ());
-			NetStatusUtil.DumpNetStatus (Context);
-			Assert.StartsWith ("log: NetStatusUtil: " + NetStatusUtil.GetNetTypeString (Context), Host.Events.Last ());
+			Assert.Contains ("intent: " + Settings.ActionWifiSettings + " ", Shown (() => NetStatusUtil.StartSettingItent (Context, NetStatusUtil.Wifi)));
+			Assert.Contains (Shown (() => NetStatusUtil.DumpNetStatus (Context)), e => e.StartsWith ("log: NetStatusUtil: " + NetStatusUtil.GetNetTypeString (Context) + ", connected " + up));
 			Assert.Throws<Java.Lang.NullPointerException> (() => NetStatusUtil.GetNetType (null));
 		}
 
@@ -422,21 +426,20 @@ namespace EnterpriseApps.Tests
 			var logger = new TimeLogger ("Sync", "contacts");
 			logger.AddSplit ("read");
 			logger.AddSplit ("write");
-			logger.DumpToLog ();
-			var lines = Host.Events.SkipWhile (e => e != "log: Sync: contacts: begin").ToList ();
+			var lines = Shown (logger.DumpToLog).Where (e => e.StartsWith ("log: Sync: ")).ToList ();
 			Assert.Equal (4, lines.Count);
+			Assert.Equal ("log: Sync: contacts: begin", lines [0]);
 			Assert.Matches (@"^log: Sync: contacts:\s+\d+ ms, read$", lines [1]);
 			Assert.Matches (@"^log: Sync: contacts: end, \d+ ms$", lines [3]);
 			logger.Reset ("Sync", "photos");
-			logger.DumpToLog ();
-			Assert.Equal (2, Host.Events.SkipWhile (e => e != "log: Sync: photos: begin").Count ());
+			Assert.Equal (new [] { "log: Sync: photos: begin", "log: Sync: photos: end, 0 ms" }, Shown (logger.DumpToLog).Where (e => e.StartsWith ("log: Sync: ")));
 		}
 
 		[Fact]
 		public void PluginMessagesAreSentConvertedAndRead ()
 		{
-			var id = MMPluginMsg.SendMessage (Context, "hello");
-			Assert.Equal ("intent: " + MMPluginMsg.ActionAutoMsg + " ", Host.Events.Last ());
+			long id = 0;
+			Assert.Contains ("intent: " + MMPluginMsg.ActionAutoMsg + " ", Shown (() => id = MMPluginMsg.SendMessage (Context, "hello")));
 			Assert.True (MMPluginMsg.SendMessage (Context, "again") > id);
 
 			var msg = new MMPluginMsg { Content = "state=1", MsgClientId = id };

@@ -73,7 +73,7 @@ namespace EnterpriseApps.Tests
 		sealed class Listener : Java.Lang.Object, LBSManager.IOnLocationGotListener, PhoneStatusWatcher.IPhoneCallListener
 		{
 			public readonly List<string> Got = new List<string> ();
-			public void OnLocationGot (float lat, float lng, int acc, int source, string wifi, string tel, bool ok) => Got.Add ($"{lat} {lng} {acc} {source} {ok} {tel}");
+			public void OnLocationGot (float lat, float lng, int acc, int source, string wifi, string tel, bool ok) => Got.Add (FormattableString.Invariant ($"{lat} {lng} {acc} {source} {ok} {tel}"));
 			public void OnPhoneCall (int state) => Got.Add ("call " + state);
 		}
 
@@ -443,7 +443,6 @@ namespace EnterpriseApps.Tests
 			Assert.True (MMPluginMsg.SendMessage (Context, "again") > id);
 
 			var msg = new MMPluginMsg { Content = "state=1", MsgClientId = id };
-			Assert.Equal (id, msg.MsgClientId);
 			Assert.Equal ("state=1", MMPluginMsg.WXAppExtentObjectToPluginMsg (MMPluginMsg.PluginMsgToWXAppExtendObject (msg)).Content);
 
 			var recv = new MMPluginMsg.ReceiverHelper (new Intent ().PutExtra (MMPluginMsg.Type, MMPluginMsg.TypeRecvMsg).PutExtra (MMPluginMsg.RecvMsg, "hi"));

@@ -84,7 +84,7 @@ namespace Android.App
 
 		internal static Activity Start (Intent intent, int? requestCode)
 		{
-			var type = intent.ComponentType ?? App.GetTypes ().FirstOrDefault (t => intent.ComponentName != null && t.GetCustomAttribute<ActivityAttribute> ()?.Name == intent.ComponentName);
+			var type = intent.ComponentType ?? App?.GetTypes ().FirstOrDefault (t => intent.ComponentName != null && t.GetCustomAttribute<ActivityAttribute> ()?.Name == intent.ComponentName);
 			if (type == null) {
 				Report (intent.Action == Intent.ActionChooser ? "chooser: " + intent.GetStringExtra (Intent.ExtraTitle) : "intent: " + intent.Action + " " + intent.Data);
 				if (requestCode != null)

@@ -28,7 +28,7 @@ namespace EnterpriseApps.Tests
 			((List<string>) typeof (BaseMainActivity).GetField ("GoodURL", statics).GetValue (null)).Clear ();
 			typeof (BaseMainActivity).GetField ("mHost", statics).SetValue (null, "");
 			typeof (BaseMainActivity).GetField ("mFinalURL", statics).SetValue (null, "");
-			if (Host.App != null)
+			if (Host.App != null && File.Exists (LogFile))
 				File.Delete (LogFile);
 			before?.Invoke ();
 			Mark = Host.Events.Count;

@@ -213,16 +213,16 @@ namespace Android.App
 		{
 			var resource = App.GetTypes ().First (t => t.Name == "Resource" && t.GetNestedType ("Layout") != null);
 			var name = resource.GetNestedType ("Layout").GetFields ().FirstOrDefault (f => f.IsLiteral && (int) f.GetRawConstantValue () == id)?.Name
-				?? throw new Resources.Resources.NotFoundException ("Resource ID #0x" + id.ToString ("x"));
+				?? throw new Android.Content.Res.Resources.NotFoundException ("Resource ID #0x" + id.ToString ("x"));
 			var ids = resource.GetNestedType ("Id");
 			return (Path.Combine (AppFolder, "Resources", "layout", name + ".axml"), n => (int) ids.GetField (n).GetRawConstantValue ());
 		}
 	}
 }
 
-namespace Android.Resources
+namespace Android.Content.Res
 {
-	public static class Resources
+	public class Resources : Java.Lang.Object
 	{
 		public class NotFoundException : Exception
 		{

@@ -62,6 +62,7 @@ namespace Android.Runtime
 		}
 	}
 
+	/// <summary>Laid out as JniArgumentValue, so the JVM stand-in reads both alike.</summary>
 	public struct JValue
 	{
 		internal long j;
@@ -148,7 +149,7 @@ namespace Android.Runtime
 		static object Call (IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{
 			var (name, sig) = Jvm.Method (jmethod);
-			return Jvm.Invoke (Jvm.Deref (jobject), null, name, sig, Jvm.ReadArgs (sig, parms));
+			return Jvm.Invoke (Jvm.Deref (jobject), null, name, sig, Jvm.ReadArgs (sig, (JniArgumentValue*) parms));
 		}
 
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, jmethod, null);

@@ -234,15 +234,6 @@ namespace Java.Interop
 			return values;
 		}
 
-		internal static unsafe object [] ReadArgs (string sig, JValue* args)
-		{
-			var ps = ParseSignature (sig).Params;
-			var values = new object [ps.Count];
-			for (int i = 0; i < ps.Count; i++)
-				values [i] = FromJni (ps [i], args [i].j, args [i].d);
-			return values;
-		}
-
 		static object FromJni (string t, long j, double d)
 		{
 			switch (t [0]) {

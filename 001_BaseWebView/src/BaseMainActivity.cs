@@ -83,8 +83,8 @@ namespace BaseWebView
 
 			progressdialog = new ProgressDialog(this);
 
-			///啟用webview除錯功能
-			Android.Webkit.WebView.SetWebContentsDebuggingEnabled(true);
+			///偵錯版(debuggable)才啟用webview除錯功能
+			Android.Webkit.WebView.SetWebContentsDebuggingEnabled(ApplicationInfo.Flags.HasFlag(Android.Content.PM.ApplicationInfoFlags.Debuggable));
 
 			var info = this.PackageManager.GetPackageInfo(this.PackageName, 0);
 			mVersion= info.VersionName;
@@ -101,13 +101,17 @@ namespace BaseWebView
 				});
 			webview.SetWebChromeClient(fileChooserWebChromeClient);
 
-			webview.LoadUrl(ChooseURL());
 			webview.SetWebViewClient(new MyWebViewClient());
 
 
 			//啟用監聽程式看是否離開APP
 			_serviceIntent = new Intent(this, typeof(MyStartedService));
 			StartService(_serviceIntent);
+
+			//選線與取得WeChatAPPID要連網,在背景執行緒做完再回UI執行緒載入頁面
+			Task.Run(() =>
+			{
+			string url = ChooseURL();
 
 			//WeChatApi init
 
@@ -134,7 +138,7 @@ namespace BaseWebView
 						using (var sr = new StreamReader(response.GetResponseStream()))
 						{
 							string result = sr.ReadToEnd();
-							if ((!string.IsNullOrEmpty(result)) && (result != "NULL"))
+							if (response.StatusCode == HttpStatusCode.OK && (!string.IsNullOrEmpty(result)) && (result != "NULL"))
 							{
 								/// 初始化一个WXAPIImplV10
 								wxApi = WXAPIFactory.CreateWXAPI(this, result, false);//Get APPID from Server
@@ -157,6 +161,9 @@ namespace BaseWebView
 					}
 				}
 			}
+
+			RunOnUiThread(() => webview.LoadUrl(url));
+			});
 
 
 		}
@@ -408,6 +415,7 @@ namespace BaseWebView
 						Log.WriteLog(mFlieNameForLog, "加入優良連線:" + testUrl);
 					}
 				}
+				response.Body().Close();
 			}
 			catch (Exception ex) { }
 

@@ -41,21 +41,36 @@ namespace OkHttp
 		/// <summary>Makes the request; a connection that fails throws as OkHttp's IOException does.</summary>
 		public Response Execute ()
 		{
-			using var http = client.Client ();
+			var http = client.Client ();
 			try {
-				using var response = http.GetAsync (request.UrlString).GetAwaiter ().GetResult ();
-				return new Response ((int) response.StatusCode);
+				return new Response (http.Send (new HttpRequestMessage (HttpMethod.Get, request.UrlString), HttpCompletionOption.ResponseHeadersRead), http);
 			} catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is SocketException) {
+				http.Dispose ();
 				throw new Java.IO.IOException (e.Message);
 			}
 		}
 	}
 
+	/// <summary>The answer, whose body and connection stay open until the body is closed.</summary>
 	public class Response : Java.Lang.Object
 	{
+		readonly ResponseBody body;
 		readonly int code;
-		internal Response (int code) { this.code = code; }
+		internal Response (HttpResponseMessage message, HttpClient http) { code = (int) message.StatusCode; body = new ResponseBody (message, http); }
 		public int Code () => code;
+		public ResponseBody Body () => body;
+	}
+
+	public class ResponseBody : Java.Lang.Object
+	{
+		readonly HttpResponseMessage message;
+		readonly HttpClient http;
+		internal ResponseBody (HttpResponseMessage message, HttpClient http) { this.message = message; this.http = http; }
+		public void Close ()
+		{
+			message.Dispose ();
+			http.Dispose ();
+		}
 	}
 }
 

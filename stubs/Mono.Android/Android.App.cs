@@ -81,6 +81,8 @@ namespace Android.App
 
 		public virtual void Finish () => Host.Finish (this);
 
+		public void RunOnUiThread (Action action) => new Handler (Looper.MainLooper).Post (action);
+
 		public virtual void StartActivityForResult (Intent intent, int requestCode) => Host.Start (intent, requestCode);
 	}
 

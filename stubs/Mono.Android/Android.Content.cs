@@ -30,6 +30,7 @@ namespace Android.Content
 		public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager ();
 		public virtual Context ApplicationContext => Application.Context;
 		public virtual Java.IO.File FilesDir => new Java.IO.File (Host.FilesDir);
+		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo => new Android.Content.PM.ApplicationInfo { Flags = Host.AppDebuggable ? Android.Content.PM.ApplicationInfoFlags.Debuggable : 0 };
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => new SharedPreferences (Host.Preferences (name));
 
@@ -170,6 +171,18 @@ namespace Android.Content.PM
 	public enum PackageInfoFlags
 	{
 		Activities = 1,
+	}
+
+	[Flags]
+	public enum ApplicationInfoFlags
+	{
+		Debuggable = 2,
+	}
+
+	/// <summary>The app's android:debuggable, from its manifest.</summary>
+	public class ApplicationInfo : Java.Lang.Object
+	{
+		public ApplicationInfoFlags Flags { get; set; }
 	}
 
 	public class PackageInfo : Java.Lang.Object

@@ -27,6 +27,7 @@ namespace Android.App
 
 		public static Assembly App { get; private set; }
 		public static string AppPackage { get; private set; }
+		public static bool AppDebuggable { get; private set; }
 		public static string AppFolder { get; private set; }
 		public static string FilesDir { get; private set; }
 		public static Activity Foreground { get { lock (gate) return stack.LastOrDefault (); } }
@@ -46,6 +47,7 @@ namespace Android.App
 			var manifest = XDocument.Load (Path.Combine (AppFolder, "Properties", "AndroidManifest.xml")).Root;
 			XNamespace android = "http://schemas.android.com/apk/res/android";
 			AppPackage = (string) manifest.Attribute ("package");
+			AppDebuggable = (bool?) manifest.Element ("application")?.Attribute (android + "debuggable") ?? false;
 			Android.Runtime.ResourceIdManager.UpdateIdValues ();
 			InstallPackage (AppPackage, (string) manifest.Attribute (android + "versionName"), null);
 			FilesDir = Path.Combine (Path.GetTempPath (), "phone-" + Guid.NewGuid ().ToString ("N"), "files");
@@ -72,11 +74,15 @@ namespace Android.App
 			return Start (new Intent (Application.Context, type), null);
 		}
 
-		/// <summary>Runs an action on the main thread and waits until the main looper is idle.</summary>
+		/// <summary>Runs an action on the main thread and waits until the main looper is idle and the
+		/// page, which an app may choose on another thread, has been asked to load (at most a minute).</summary>
 		public static void Run (Action action)
 		{
 			Exception error = null;
 			Looper.MainLooper.Enqueue (() => { try { action (); } catch (Exception e) { error = e; } }, 0, null);
+			Looper.MainLooper.WaitIdle ();
+			for (var waited = 0; WebView?.Asked == false && waited < 60000; waited += 10)
+				System.Threading.Thread.Sleep (10);
 			Looper.MainLooper.WaitIdle ();
 			if (error != null)
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (error).Throw ();

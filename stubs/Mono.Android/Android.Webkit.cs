@@ -66,14 +66,22 @@ namespace Android.Webkit
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url => history.LastOrDefault ();
 
-		public static void SetWebContentsDebuggingEnabled (bool enabled) { }
+		/// <summary>Whether a debugger may inspect the app's pages.</summary>
+		public static bool ContentsDebuggingEnabled { get; private set; }
+		public static void SetWebContentsDebuggingEnabled (bool enabled) => ContentsDebuggingEnabled = enabled;
+
+		internal bool Asked { get; private set; }
 
 		public void SetWebViewClient (WebViewClient client) => this.client = client;
 		public void SetWebChromeClient (WebChromeClient client) => chrome = client;
 		public void AddJavascriptInterface (Java.Lang.Object obj, string interfaceName) => interfaces [interfaceName] = obj;
 
 		/// <summary>Loads the URL once the caller has returned, on the main thread, as Android does.</summary>
-		public void LoadUrl (string url) => new Handler (Looper.MainLooper).Post (() => Navigate (url, false, true));
+		public void LoadUrl (string url)
+		{
+			Asked |= !url.StartsWith ("javascript:", StringComparison.Ordinal);
+			new Handler (Looper.MainLooper).Post (() => Navigate (url, false, true));
+		}
 
 		public bool CanGoBack () => history.Count > 1;
 

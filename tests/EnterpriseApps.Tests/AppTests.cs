@@ -1,4 +1,8 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Android.App;
 using Android.Webkit;
 using BaseWebView;
 using Xunit;
@@ -14,6 +18,7 @@ namespace EnterpriseApps.Tests
 		{
 			App.Start ();
 			Assert.Contains ("page finished: " + Line + "/Account/Login", App.Shown);
+			Assert.False (WebView.ContentsDebuggingEnabled);
 			Assert.EndsWith (" UseApp WXLogin", App.Do ("show") [1]);
 			Assert.Contains ("測試連線: http://localhost:5080", App.Log);
 			Assert.Contains ("替換線路:" + Line, App.Log);
@@ -27,7 +32,28 @@ namespace EnterpriseApps.Tests
 			App.Start (() => App.Store.Edit ().PutString ("URLListString", "http://localhost:5082").Commit (), "--lines", "5082");
 			Assert.Equal ("http://localhost:5082", BaseMainActivity.mURL);
 
-			App.Start (null, "--lines", "5083");
+			// The first line is slow: it drops each connection after 2 s. The app resumes meanwhile.
+			var slow = new TcpListener (IPAddress.Loopback, 5080);
+			slow.Start ();
+			var dropped = DateTime.MaxValue;
+			new Thread (() => {
+				try {
+					while (true) {
+						var client = slow.AcceptTcpClient ();
+						new Thread (() => { Thread.Sleep (2000); client.Client.Close (0); dropped = dropped == DateTime.MaxValue ? DateTime.Now : dropped; }).Start ();
+					}
+				} catch (SocketException) { }
+			}).Start ();
+			var resumed = DateTime.MaxValue;
+			Action<string> seen = e => { if (e.Contains ("soundsMuteCtrl(false)") && resumed == DateTime.MaxValue) resumed = DateTime.Now; };
+			Host.Shown += seen;
+			try {
+				App.Start (null, "--lines", "5083");
+			} finally {
+				Host.Shown -= seen;
+				slow.Stop ();
+			}
+			Assert.True (resumed < dropped);
 			Assert.Contains ("使用預設線路:http://localhost:5080", App.Log);
 			Assert.Contains ("page started: http://localhost:5080/", App.Shown);
 		}

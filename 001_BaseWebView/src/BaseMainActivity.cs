@@ -64,7 +64,7 @@ namespace BaseWebView
 			Log.WriteLog(mFlieNameForLog, "開啟App");
 
 			base.OnCreate(bundle);
-			SetTheme(16973833);
+			SetTheme(Android.Resource.Style.ThemeBlackNoTitleBar);
 			//開啟主畫面,Main是XamarinAndroid原本的主畫面.axml檔 
 			SetContentView(mMainID);
 
@@ -227,7 +227,6 @@ namespace BaseWebView
 			{
 				if (null == mUploadMessage) return;
 				// Use RESULT_OK only if you're implementing WebView inside an Activity
-				Java.Lang.Object result = (intent == null || (int)resultCode != (int)Result.Ok) ? null : intent.Data;
 				mUploadMessage.OnReceiveValue(WebChromeClient.FileChooserParams.ParseResult(Convert.ToInt32(resultCode), intent));
 				mUploadMessage = null;
 			}
@@ -236,7 +235,7 @@ namespace BaseWebView
 
 		public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
 		{
-			if (((int)keyCode == (int)Keycode.Back) && webview.CanGoBack())
+			if ((keyCode == Keycode.Back) && webview.CanGoBack())
 			{
 				webview.GoBack();
 
@@ -386,7 +385,7 @@ namespace BaseWebView
 			//看是否有task滿足條件，如無則等待Task
 			while (GoodURL.Count == 0 && tasks.Length != 0)
 			{
-				int waitIndex = Task.WaitAny(tasks);
+				Task.WaitAny(tasks);
 				//每拿到一個就拿掉一個Task
 				tasks = tasks.Where(c => c.Status != TaskStatus.RanToCompletion).ToArray();
 			} 

@@ -1,8 +1,20 @@
 // Stand-in for the smaller parts of Mono.Android that the app and the binding use: views and
-// keys, colours and bitmaps, URIs, the audio manager and database cursors.
+// keys, colours and bitmaps, URIs, the audio manager, database cursors and the system theme ids.
 using System;
 using Android.Content;
 using Android.Runtime;
+
+namespace Android
+{
+	public sealed class Resource
+	{
+		public sealed class Style
+		{
+			[Register ("Theme_Black_NoTitleBar")]
+			public const int ThemeBlackNoTitleBar = 16973833;
+		}
+	}
+}
 
 namespace Android.Views
 {
